@@ -1,0 +1,7 @@
+public class AnalyticsManager : ManagerInstance<AnalyticsManager>
+{
+	public void TrackEvent(string eventName)
+	{
+		UnityEngine.Analytics.Analytics.CustomEvent(eventName);
+	}
+}
