@@ -1,0 +1,9 @@
+public class CoinManager : ManagerInstance<CoinManager>
+{
+	public int coins;
+
+	public void GiveCoins(int amount)
+	{
+		coins += amount;
+	}
+}
