@@ -25,17 +25,17 @@ public class GlamourManager : MonoBehaviour
 	{
 		script = this;
 		// Survives scene loads, but script is reassigned by whichever instance starts last.
-		UnityEngine.Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	public void AddGlamour(Vector3 pos, float areaW, float areaH, GameObject type)
 	{
-		GameObject gameObject = ((Component)ManagerInstance<PoolManager>.script.Get(type, false)).gameObject;
+		GameObject glamour = ManagerInstance<PoolManager>.script.Get(type, false).gameObject;
 		// Offset is uniform within an areaW by areaH box centred on pos; zero size places it
 		// exactly at pos.
-		gameObject.transform.position = pos + new Vector3(UnityEngine.Random.Range((0f - areaW) * 0.5f, areaW * 0.5f), UnityEngine.Random.Range((0f - areaH) * 0.5f, areaH * 0.5f), 0f);
+		glamour.transform.position = pos + new Vector3(UnityEngine.Random.Range(-areaW * 0.5f, areaW * 0.5f), UnityEngine.Random.Range(-areaH * 0.5f, areaH * 0.5f), 0f);
 		// Random.value is in [0,1), so the floor yields 0..3 and the angle is one of 0, 90, 180,
 		// 270; 1.0 would give 360, the same as 0.
-		gameObject.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, Mathf.Floor(UnityEngine.Random.value * 360f / 90f) * 90f));
+		glamour.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, Mathf.Floor(UnityEngine.Random.value * 360f / 90f) * 90f));
 	}
 }
