@@ -25,11 +25,11 @@ public class UnlockedIndicator : MonoBehaviour
 		else
 		{
 			Destroy(transform.Find("FreeBanner").gameObject);
-			var totalAvailableItemsCount = ManagerInstance<GiftManager>.script.GetTotalAmountOfItems();
+			var totalItemsCount = ManagerInstance<GiftManager>.script.GetTotalAmountOfItems();
 			// Unlocked count is total minus still-available items, e.g. 20 total with 5 available
 			// gives "15/20" plus the translated label.
-			var unlockedAndAvailableItemTest = (totalAvailableItemsCount - ManagerInstance<GiftManager>.script.GetAvailableItems()) + "/" + totalAvailableItemsCount + " " + I2.Loc.LocalizationManager.GetTermTranslation("General/Unlocked");
-			transform.Find("Text").GetComponent<TextMesh>().text = unlockedAndAvailableItemTest;
+			var unlockedItemsText = (totalItemsCount - ManagerInstance<GiftManager>.script.GetAvailableItems()) + "/" + totalItemsCount + " " + I2.Loc.LocalizationManager.GetTermTranslation("General/Unlocked");
+			transform.Find("Text").GetComponent<TextMesh>().text = unlockedItemsText;
 			// Centred horizontally on the camera, lifted from the bottom screen edge.
 			var offset = new Vector2(Camera.main.transform.position.x, -ManagerInstance<StaticsManager>.script.halfScreenH + 1.55f); // The magic numbers are the size of the background sprite over 2.
 			transform.position = offset;
