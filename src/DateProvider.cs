@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [RequireComponent(typeof(Text))]
-public class DateProvider : UnityEngine.MonoBehaviour
+public class DateProvider : MonoBehaviour
 {
 	private Text _textRef;
 
@@ -21,6 +21,6 @@ public class DateProvider : UnityEngine.MonoBehaviour
 		string suffix = useOrdinal ? StringUtils.GetOrdinal(today) : string.Empty;
 
 		// Every occurrence of textToReplace is replaced with the day of the month.
-		_textRef.text = _textRef.text.Replace(textToReplace, (today) + suffix);
+		_textRef.text = _textRef.text.Replace(textToReplace, today + suffix);
 	}
 }
