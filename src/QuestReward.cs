@@ -14,16 +14,16 @@ public static class QuestReward
 		// Only the three enum values are handled; any other type value logs and grants nothing.
 		switch (reward.type)
 		{
-		case QuestReward.Type.PACK_GOLDEN:
+		case Type.PACK_GOLDEN:
 			Debug.Log("Give golden");
 			// Golden packs pass an empty string as the second argument, unlike regular packs.
 			ManagerInstance<GiftManager>.script.GiveGiftsGolden(reward.amount, string.Empty);
 			break;
-		case QuestReward.Type.PACK_GREY:
+		case Type.PACK_GREY:
 			Debug.Log("Give Grey");
 			ManagerInstance<GiftManager>.script.GiveGiftsRegular(reward.amount);
 			break;
-		case QuestReward.Type.COINS:
+		case Type.COINS:
 			Debug.Log("Give coins");
 			ManagerInstance<CoinManager>.script.GiveCoins(reward.amount);
 			break;
@@ -33,12 +33,12 @@ public static class QuestReward
 	public static void GiveReward(Quest item)
 	{
 		Debug.Log("QuestReward Quest Num Of Quests = " + item.data.GetCurrentStep().rewards.Length);
-		QuestReward.GiveReward(item.data);
+		GiveReward(item.data);
 	}
 
 	public static void GiveReward(QuestDataItem item)
 	{
-		QuestReward.GiveReward(item.GetCurrentStep().rewards);
+		GiveReward(item.GetCurrentStep().rewards);
 	}
 
 	/// <summary>
@@ -48,7 +48,7 @@ public static class QuestReward
 	{
 		for (int i = 0; i < rewards.Length; i++)
 		{
-			QuestReward.GiveReward(rewards[i]);
+			GiveReward(rewards[i]);
 		}
 	}
 
